@@ -71,12 +71,14 @@ namespace AvitoChecker.Classes
         }
 
         /// <summary>
-        /// Items.Remove on an item that is not in the list just returns false.
+        /// The search is stopped first, so its timer does not go on fetching. Items.Remove on an
+        /// item that is not in the list just returns false.
         /// </summary>
         public void DeleteItem(ParserItem item)
         {
             try
             {
+                item.ParseTimer.Stop();
                 Items.Remove(item);
             }
             catch (Exception ex)

@@ -124,7 +124,7 @@ namespace AvitoChecker.Models
                 if (settings.UseProxy)
                 {
 					
-					WebProxy webProxy = new WebProxy(new Uri("http://203.0.113.10:52967"));
+					WebProxy webProxy = new WebProxy(new Uri(settings.ProxyAddress));
 					webClient.Proxy = webProxy;
                 }
 				

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Runtime.CompilerServices;
 using AvitoChecker.Classes;
 
@@ -28,6 +29,11 @@ namespace AvitoChecker.Models
             // Read once and kept in memory only; it is sent as the uniq parameter with every
             // messenger request.
             CPUID = Helpers.GetCpuId();
+
+            // Mono's settings provider stores a value still at its default as empty, which reads
+            // back as "" on the next start; a value assigned, even to itself, is stored as it is.
+            foreach (SettingsProperty property in Properties.Settings.Default.Properties)
+                Properties.Settings.Default[property.Name] = Properties.Settings.Default[property.Name];
         }
 
         public static Settings Instance => _instance.Value;
@@ -38,6 +44,24 @@ namespace AvitoChecker.Models
                 Properties.Settings.Default.UseProxy = value;
                 // Save runs on every set, so a form that assigns many properties in a row writes
                 // the settings file once per assignment.
+                Properties.Settings.Default.Save();
+                NotifyPropertyChanged();
+            }
+        }
+
+        public string ProxyAddress {
+            get => Properties.Settings.Default.ProxyAddress;
+            set {
+                Properties.Settings.Default.ProxyAddress = value;
+                Properties.Settings.Default.Save();
+                NotifyPropertyChanged();
+            }
+        }
+
+        public string RelayUrl {
+            get => Properties.Settings.Default.RelayUrl;
+            set {
+                Properties.Settings.Default.RelayUrl = value;
                 Properties.Settings.Default.Save();
                 NotifyPropertyChanged();
             }

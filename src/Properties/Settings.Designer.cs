@@ -216,5 +216,29 @@ namespace AvitoChecker.Properties {
                 this["Period"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.10:52967")]
+        public string ProxyAddress {
+            get {
+                return ((string)(this["ProxyAddress"]));
+            }
+            set {
+                this["ProxyAddress"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://notify-relay.example/bot/")]
+        public string RelayUrl {
+            get {
+                return ((string)(this["RelayUrl"]));
+            }
+            set {
+                this["RelayUrl"] = value;
+            }
+        }
     }
 }

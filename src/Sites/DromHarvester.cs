@@ -9,6 +9,7 @@ using System.Text;
 
 namespace AvitoChecker.Sites
 {
+    [Host(Name = "auto.drom.ru")]
     public class DromHarvester : SiteHarvester
     {
         #region Конструктор

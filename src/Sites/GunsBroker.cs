@@ -9,6 +9,7 @@ using System.Text;
 
 namespace AvitoChecker.Sites
 {
+    [Host(Name = "gunsbroker.ru")]
     public class GunsBroker : SiteHarvester
     {
         #region Конструктор

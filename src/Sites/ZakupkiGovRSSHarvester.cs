@@ -10,7 +10,8 @@ using System.Xml;
 
 namespace AvitoChecker.Sites
 {
-	class ZakupkiGovRSSHarvester : SiteHarvester
+	[Host(Name = "www.zakupki.gov.ru")]
+	public class ZakupkiGovRSSHarvester : SiteHarvester
 	{
 		#region Конструкторы
 
