@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using AvitoChecker.Classes;
 using AvitoChecker.Models;
 using Xunit;
@@ -25,13 +24,13 @@ namespace AvitoChecker.Tests
             File.WriteAllText(page, ParsersTests.AvitoPage(first));
             var manager = new ParsersManager();
             var item = manager.AddItem("http://www.avito.ru/moskva?q=bike");
-            var notified = new TaskCompletionSource<string>();
-            manager.Notify += (sender, state, lastAccess) => notified.TrySetResult(state);
+            string notified = null;
+            manager.Notify += (sender, state, lastAccess) => notified = state;
 
             item.IsRunning = true;
 
-            Assert.True(notified.Task.Wait(20000));
-            Assert.Equal("Работает", notified.Task.Result);
+            RelayFixture.WaitUntil(() => notified != null);
+            Assert.Equal("Работает", notified);
             Assert.Equal("https://www.avito.ru/moskva/bike_1", Assert.Single(item.Items.Values).URL);
             Assert.Empty(_relay.RelayLines("telegram"));
 
