@@ -41,14 +41,16 @@ namespace AvitoChecker.Classes
         {
             Console.WriteLine("GetCpuId");
             var cpuInfo = string.Empty;
-            var mc = new ManagementClass("win32_processor");
-            var moc = mc.GetInstances();
-
-            // Returns the first processor's ID; with no instances the empty string is returned.
-            foreach (var o in moc)
+            using (var mc = new ManagementClass("win32_processor"))
+            using (var moc = mc.GetInstances())
             {
-                var mo = (ManagementObject)o;
-                return mo.Properties["processorID"].Value.ToString();
+                // Returns the first processor's ID; with no instances, or no ID, the empty string
+                // is returned.
+                foreach (var o in moc)
+                {
+                    var mo = (ManagementObject)o;
+                    return mo.Properties["processorID"].Value?.ToString() ?? cpuInfo;
+                }
             }
 
             return cpuInfo;

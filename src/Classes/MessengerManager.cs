@@ -126,7 +126,9 @@ namespace AvitoChecker.Classes
                 smtpClient.Credentials = credentials;
                 smtpClient.EnableSsl = settings.IsSSLSMTP;
 
-                await smtpClient.SendMailAsync(mailMessage);
+                using (mailMessage)
+                using (smtpClient)
+                    await smtpClient.SendMailAsync(mailMessage);
             }
             catch (Exception ex)
             {

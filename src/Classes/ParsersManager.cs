@@ -100,9 +100,8 @@ namespace AvitoChecker.Classes
                     XmlSerializer xs = new XmlSerializer(Items.GetType());
                     xs.Serialize(memoryStream, Items);
 
-                    FileStream writer = new FileStream(path, FileMode.Create);
-                    memoryStream.WriteTo(writer);
-                    writer.Close();
+                    using (FileStream writer = new FileStream(path, FileMode.Create))
+                        memoryStream.WriteTo(writer);
                 }
             }
             catch (Exception)
@@ -126,8 +125,8 @@ namespace AvitoChecker.Classes
                 {
                     try
                     {
-                        // A parse failure leaves Items unchanged and still wires Notify on the
-                        // existing items below.
+                        // A parse failure leaves Items unchanged, and the loop below goes over the
+                        // existing items again.
                         Items = ((new XmlSerializer(Items.GetType()))?.Deserialize(reader)) as ObservableCollection<ParserItem>;
                     }
                     catch (Exception)
@@ -139,7 +138,8 @@ namespace AvitoChecker.Classes
                 foreach (var item in Items)
                 {
                     // Subscriptions are not serialized, so every loaded item has to be wired
-                    // again.
+                    // again; an item that is already wired is unwired first, never wired twice.
+                    item.Notify -= Result_Notify;
                     item.Notify += Result_Notify;
                 }
 

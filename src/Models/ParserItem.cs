@@ -148,7 +148,8 @@ namespace AvitoChecker.Models
                         {
 							// Add throws for URLs already stored, so only unseen listings reach
 							// itemsNew, and each failure is logged.
-							Items.Add(item.URL, item);
+							lock (Items)
+								Items.Add(item.URL, item);
 							itemsNew.Add(item);
                         }
                         catch(Exception ex)
@@ -171,10 +172,12 @@ namespace AvitoChecker.Models
                 catch (Exception ex)
                 {
                     Program.Logger.Error(ex.Message);
-					// A failed fetch stores a marker item under a fresh GUID key, so every failure
-					// adds one more entry.
-					Items.Add(Guid.NewGuid().ToString(), new AdvItem("Доступ временно заблокирован", "", "", "", ""));
+					// A failed fetch stores a marker item under its own empty URL, so repeated
+					// failures keep one entry.
+					lock (Items)
+						Items[""] = new AdvItem("Доступ временно заблокирован", "", "", "", "");
 				}
+                webClient.Dispose();
                 return true;
             });
         }

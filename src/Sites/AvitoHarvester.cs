@@ -92,8 +92,8 @@ namespace AvitoChecker.Sites
 						}
 
 						// The same URL can appear more than once on a page; only its first
-						// occurrence is kept.
-						if (advitems.Where(i => i.URL == url).Count() == 0)
+						// occurrence is kept, and a block without a link is skipped.
+						if (url != "" && advitems.Where(i => i.URL == url).Count() == 0)
 							advitems.Add(new AdvItem(name, url, price ?? "", city ?? "", desc ?? ""));
 					}
 					catch (Exception ex)

@@ -66,7 +66,7 @@ namespace AvitoChecker.Sites
                             city = WebUtility.HtmlDecode(hnode.SelectSingleNode(".//*/div[@class='b-advItem__params b-text-gray']").ChildNodes[1].InnerText).Trim();
                         }
                         catch { }
-                        if (advitems.Where(i => i.URL == url).Count() == 0)
+                        if (url != "" && advitems.Where(i => i.URL == url).Count() == 0)
                         {
                             // The title is composed as "price - title (city)". The source title is
                             // passed as the item text, and the city field is left empty.

@@ -56,9 +56,7 @@ namespace AvitoChecker.Sites
                         
                         try
                         {
-                            // A card without an hgroup link throws here. It is still added with an
-                            // empty URL, and only the first such card survives the duplicate
-                            // check.
+                            // A card without an hgroup link throws here and is skipped below.
                             var node = hnode.SelectSingleNode(".//*/hgroup/a");
                             url = "https://gunsbroker.ru" + node.Attributes["href"].Value;
                             name = node.InnerText.Trim();
@@ -73,7 +71,7 @@ namespace AvitoChecker.Sites
                             city = node != null ? WebUtility.HtmlDecode(node.InnerText.Replace('\n', ' ')) : "";
                         }
                         catch { }
-                        if (advitems.Where(i => i.URL == url).Count() == 0)
+                        if (url != "" && advitems.Where(i => i.URL == url).Count() == 0)
                         {
                             // Example: price "5000", name "Rifle" and city "Moscow" give "5000 -
                             // Rifle (Moscow)".

@@ -59,7 +59,7 @@ namespace AvitoChecker.Sites
 					try
 					{
 						var xmlNode = node.ChildNodes[1];
-						url = xmlNode.InnerText.Contains("http://") ? xmlNode.InnerText : "http://www.zakupki.gov.ru" + xmlNode.InnerText;
+						url = xmlNode.InnerText.Contains("://") ? xmlNode.InnerText : "http://www.zakupki.gov.ru" + xmlNode.InnerText;
 						xmlNode = node.ChildNodes[2];
 						HtmlDocument hdoc = new HtmlDocument();
 						hdoc.LoadHtml(xmlNode.InnerText);
@@ -70,7 +70,7 @@ namespace AvitoChecker.Sites
 						pubDate = node.ChildNodes[4].InnerText;
 					}
 					catch { }
-					if (advitems.Where(i => i.URL == url).Count() == 0)
+					if (url != "" && advitems.Where(i => i.URL == url).Count() == 0)
 					{
 						string t = $"{city} - {desc} ({pubDate})";
 

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private static readonly string[] EdxFlags =
         {
@@ -54,9 +54,13 @@ namespace System.Management
 
             return new ManagementObjectCollection(processors);
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> _objects;
 
@@ -66,6 +70,10 @@ namespace System.Management
         }
 
         public IEnumerator GetEnumerator() => _objects.GetEnumerator();
+
+        public void Dispose()
+        {
+        }
     }
 
     public class ManagementObject

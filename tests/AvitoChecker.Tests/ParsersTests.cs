@@ -94,13 +94,16 @@ namespace AvitoChecker.Tests
         public void ZakupkiGovRss()
         {
             var description = string.Concat(Enumerable.Range(0, 40).Select(i => i == 27 ? "Поставка бумаги" : i == 36 ? "г. Москва" : "<br/>"));
+            string Item(string link) => "<item><title>№ 1</title><link>" + link + "</link><description>" + SecurityElement.Escape(description) +
+                "</description><author>ЕИС</author><pubDate>14.12.2026</pubDate></item>";
             var items = Parse("http://www.zakupki.gov.ru/epz/order/rss",
-                "<?xml version='1.0' encoding='UTF-8'?><rss version='2.0'><channel><title>Закупки</title><item><title>№ 1</title>" +
-                "<link>/epz/order/notice/view.html?regNumber=1</link><description>" + SecurityElement.Escape(description) +
-                "</description><author>ЕИС</author><pubDate>14.12.2026</pubDate></item></channel></rss>");
+                "<?xml version='1.0' encoding='UTF-8'?><rss version='2.0'><channel><title>Закупки</title>" +
+                Item("/epz/order/notice/view.html?regNumber=1") + Item("https://zakupki.gov.ru/epz/order/notice/view.html?regNumber=2") + "</channel></rss>");
 
-            AssertItem(Assert.Single(items), "г. Москва - Поставка бумаги (14.12.2026)",
+            Assert.Equal(2, items.Length);
+            AssertItem(items[0], "г. Москва - Поставка бумаги (14.12.2026)",
                 "http://www.zakupki.gov.ru/epz/order/notice/view.html?regNumber=1", "г. Москва", "", "");
+            Assert.Equal("https://zakupki.gov.ru/epz/order/notice/view.html?regNumber=2", items[1].URL);
         }
 
         [Theory]
@@ -113,12 +116,12 @@ namespace AvitoChecker.Tests
         }
 
         [Fact]
-        public void CardsWithoutLinkAreKeptOnceWithEmptyUrl()
+        public void CardsWithoutLinkAreSkipped()
         {
             var items = Parse("http://gunsbroker.ru/catalog", "<html><body><div>" + GunsBrokerCard("main__item     ", null, "") +
                 GunsBrokerCard("main__item     ", null, "") + GunsBrokerCard("main__item     ", "/lot/3", "Нож") + "</div></body></html>");
 
-            Assert.Equal(new[] { "", "https://gunsbroker.ru/lot/3" }, items.Select(i => i.URL));
+            Assert.Equal("https://gunsbroker.ru/lot/3", Assert.Single(items).URL);
         }
     }
 }
