@@ -35,6 +35,8 @@ namespace AvitoChecker.Tests
             Assert.Empty(_relay.RelayLines("telegram"));
 
             File.WriteAllText(page, ParsersTests.AvitoPage(first, ParsersTests.AvitoCard("bike_2", "Самокат", "3 000 ₽", "Химки", "Новый")));
+            // One early tick: overlapping fetches can deadlock Mono's HTTP connection scheduler.
+            item.ParseTimer.AutoReset = false;
             item.ParseTimer.Interval = 100;
             RelayFixture.WaitUntil(() => _relay.RelayLines("telegram").Any());
             manager.DeleteItem(item);
