@@ -26,7 +26,7 @@ namespace AvitoChecker.Models
         public string City { get; set; }
         public string FullDesc { get; set; }
 
-		public string ToFulString()
+		public string ToFullString()
 		{
 			return Item + " " + Price + " " + City + " " + FullDesc + " " + URL;
 		}
