@@ -112,10 +112,10 @@ namespace AvitoChecker.Classes
             try
             {
                 var mailMessage = new MailMessage();
-                var receipients = settings.MailTo.Split(',', ';');
+                var recipients = settings.MailTo.Split(',', ';');
                 mailMessage.From = new MailAddress(settings.MailFrom);
-                foreach (var receipient in receipients)
-                    mailMessage.To.Add(receipient);
+                foreach (var recipient in recipients)
+                    mailMessage.To.Add(recipient);
 
                 mailMessage.Subject = mailSubject;
                 mailMessage.Body = mailBody;

@@ -228,6 +228,6 @@ namespace AvitoChecker.Models
         /// CallerMemberName fills in the calling property's name, so setters pass nothing; an
         /// explicit argument would override it.
         /// </summary>
-        private void NotifyPropertyChanged([CallerMemberName]string Obj = "") => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(Obj));
+        private void NotifyPropertyChanged([CallerMemberName]string propertyName = "") => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }
