@@ -46,9 +46,8 @@ namespace AvitoChecker.Classes
             {
                 // Returns the first processor's ID; with no instances, or no ID, the empty string
                 // is returned.
-                foreach (var o in moc)
+                foreach (ManagementObject mo in moc)
                 {
-                    var mo = (ManagementObject)o;
                     return mo.Properties["processorID"].Value?.ToString() ?? cpuInfo;
                 }
             }

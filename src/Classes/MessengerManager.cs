@@ -48,7 +48,7 @@ namespace AvitoChecker.Classes
                 // the query.
                 using (var response =
                     await WebRequest.Create(settings.RelayUrl + "viber_send_message.php?id=" +
-                        HttpUtility.UrlEncode(settings.ViberID) + "&text=" + HttpUtility.UrlEncode(item.ToFullString())+"&uniq="+HttpUtility.UrlEncode(Models.Settings.Instance.CPUID)).GetResponseAsync()) ;
+                        HttpUtility.UrlEncode(settings.ViberID) + "&text=" + HttpUtility.UrlEncode(item.ToFullString())+"&uniq="+HttpUtility.UrlEncode(settings.CPUID)).GetResponseAsync()) ;
             }
             catch (Exception ex)
             {
@@ -64,7 +64,7 @@ namespace AvitoChecker.Classes
             try
             {
                 using (var response =
-                    await WebRequest.Create(settings.RelayUrl + "pushall_send_message.php?id=" + HttpUtility.UrlEncode(settings.PushAllID) + "&text=" + HttpUtility.UrlEncode(item.ToFullString()) + "&key=" + HttpUtility.UrlEncode(settings.PushAllKey) + "&title=" + HttpUtility.UrlEncode(item.Item) + "&uniq=" + HttpUtility.UrlEncode(Models.Settings.Instance.CPUID)).GetResponseAsync()) ;
+                    await WebRequest.Create(settings.RelayUrl + "pushall_send_message.php?id=" + HttpUtility.UrlEncode(settings.PushAllID) + "&text=" + HttpUtility.UrlEncode(item.ToFullString()) + "&key=" + HttpUtility.UrlEncode(settings.PushAllKey) + "&title=" + HttpUtility.UrlEncode(item.Item) + "&uniq=" + HttpUtility.UrlEncode(settings.CPUID)).GetResponseAsync()) ;
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace AvitoChecker.Classes
             try
             {
                 using (var response =
-                    await WebRequest.Create(settings.RelayUrl + "telegram_send_message.php?chatid=" + HttpUtility.UrlEncode(settings.TelegramChatID) + "&text=" + HttpUtility.UrlEncode(item.ToFullString()) + "&uniq=" + HttpUtility.UrlEncode(Models.Settings.Instance.CPUID)).GetResponseAsync()) ;
+                    await WebRequest.Create(settings.RelayUrl + "telegram_send_message.php?chatid=" + HttpUtility.UrlEncode(settings.TelegramChatID) + "&text=" + HttpUtility.UrlEncode(item.ToFullString()) + "&uniq=" + HttpUtility.UrlEncode(settings.CPUID)).GetResponseAsync()) ;
             }
             catch (Exception ex)
             {
@@ -122,8 +122,7 @@ namespace AvitoChecker.Classes
 
                 // Explicit credentials are used instead of the Windows account's.
                 var smtpClient = new SmtpClient(settings.SmtpServer) {UseDefaultCredentials = false};
-                var credentials = new NetworkCredential(settings.SMTPLogin, settings.SMTPPassword);
-                smtpClient.Credentials = credentials;
+                smtpClient.Credentials = new NetworkCredential(settings.SMTPLogin, settings.SMTPPassword);
                 smtpClient.EnableSsl = settings.IsSSLSMTP;
 
                 using (mailMessage)

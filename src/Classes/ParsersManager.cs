@@ -127,7 +127,7 @@ namespace AvitoChecker.Classes
                     {
                         // A parse failure leaves Items unchanged, and the loop below goes over the
                         // existing items again.
-                        Items = ((new XmlSerializer(Items.GetType()))?.Deserialize(reader)) as ObservableCollection<ParserItem>;
+                        Items = new XmlSerializer(Items.GetType()).Deserialize(reader) as ObservableCollection<ParserItem>;
                     }
                     catch (Exception)
                     {

@@ -35,7 +35,7 @@ namespace AvitoChecker.Models
     /// Two listings are equal when their URLs match, with the same key as the duplicate checks in
     /// the harvesters. Two nulls are equal.
     /// </summary>
-    class AdItemEqualityComparer : System.Collections.Generic.IEqualityComparer<AdvItem>
+    class AdItemEqualityComparer : IEqualityComparer<AdvItem>
     {
         public bool Equals(AdvItem b1, AdvItem b2)
         {

@@ -67,8 +67,7 @@ namespace AvitoChecker.Models
 					Type type = Helpers.GetClassByURL(_searchUrl);
 					if (type != null)
 					{
-						SiteHarvester harvester = (SiteHarvester)Activator.CreateInstance(type);
-						this.Parser = harvester;
+						this.Parser = (SiteHarvester)Activator.CreateInstance(type);
 					}
 				}
 				catch(Exception ex)
@@ -119,7 +118,7 @@ namespace AvitoChecker.Models
 
             return await Task.Run<bool>(async () =>
             {
-                System.Net.WebClient webClient = new System.Net.WebClient();
+                WebClient webClient = new WebClient();
 
                 if (settings.UseProxy)
                 {
@@ -163,7 +162,7 @@ namespace AvitoChecker.Models
                     if (!isFirst)
                     {
                          // Messages are sent in parallel, so their order is not guaranteed.
-                         System.Threading.Tasks.Parallel.ForEach(itemsNew, mesManager.SendMessage);
+                         Parallel.ForEach(itemsNew, mesManager.SendMessage);
                     }
                     State = this.IsRunning ? "Работает" : "Остановлен";
                     LastAccess = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");

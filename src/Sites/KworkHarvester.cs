@@ -48,7 +48,7 @@ namespace AvitoChecker.Sites
                 // so a changed layout shows up as one listing rather than silence.
                 if (items == null)
                 {
-                    advitems.Add(new AdvItem("Ошибка обработки", "kwaork.ru", 0.ToString(), ""));
+                    advitems.Add(new AdvItem("Ошибка обработки", "kwaork.ru", "0", ""));
                     return advitems;
                 }
 

@@ -9,7 +9,7 @@ namespace AvitoChecker.Sites
     /// </summary>
     public class SiteHarvester : ISiteHarvester
     {
-        private NLog.Logger log;
+        private Logger log;
         #region Свойства
         public string Name { get; set; }
 		#endregion

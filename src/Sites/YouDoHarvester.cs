@@ -49,7 +49,7 @@ namespace AvitoChecker.Sites
                 // then rejected as a duplicate key.
                 if (items == null)
                 {
-                    advitems.Add(new AdvItem("Ошибка обработки", "kwaork.ru", 0.ToString(), ""));
+                    advitems.Add(new AdvItem("Ошибка обработки", "kwaork.ru", "0", ""));
                     return advitems;
                 }
 
