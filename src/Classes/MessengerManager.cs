@@ -111,7 +111,7 @@ namespace AvitoChecker.Classes
 
             try
             {
-                var mailMessage = new MailMessage();
+                using var mailMessage = new MailMessage();
                 var recipients = settings.MailTo.Split(',', ';');
                 mailMessage.From = new MailAddress(settings.MailFrom);
                 foreach (var recipient in recipients)
@@ -121,13 +121,11 @@ namespace AvitoChecker.Classes
                 mailMessage.Body = mailBody;
 
                 // Explicit credentials are used instead of the Windows account's.
-                var smtpClient = new SmtpClient(settings.SmtpServer) {UseDefaultCredentials = false};
+                using var smtpClient = new SmtpClient(settings.SmtpServer) {UseDefaultCredentials = false};
                 smtpClient.Credentials = new NetworkCredential(settings.SMTPLogin, settings.SMTPPassword);
                 smtpClient.EnableSsl = settings.IsSSLSMTP;
 
-                using (mailMessage)
-                using (smtpClient)
-                    await smtpClient.SendMailAsync(mailMessage);
+                await smtpClient.SendMailAsync(mailMessage);
             }
             catch (Exception ex)
             {
